@@ -1,0 +1,12 @@
+namespace GameExample
+{
+    /// <summary>
+    /// Horizontal placement of content inside a control, such as button text.
+    /// </summary>
+    public enum HorizontalAlignment
+    {
+        Left,
+        Center,
+        Right
+    }
+}

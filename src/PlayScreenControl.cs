@@ -1,0 +1,49 @@
+using System.Windows.Forms;
+using System.Drawing;
+
+namespace GameExample
+{
+    public partial class PlayScreenControl : GameScreenControl
+    {
+        const int _headerHeight = 34;
+
+        public PlayScreenControl()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// With a running game only the layout is refitted. Otherwise the child areas are rebuilt
+        /// and a new game starts.
+        /// </summary>
+        public override void Reset()
+        {
+            if (CurrentGame.Active)
+            {
+                // The menu strip takes the bottom 34 pixels and the board fills the rest.
+                _menuArea.Location = new Point(0, Height - _headerHeight);
+                _menuArea.Size = new Size(Width, _headerHeight);
+
+                _renderArea.Size = new Size(Width, Height - _headerHeight);
+
+                CurrentGame.ResetSize();
+            }
+            else
+            {
+                Controls.Clear();
+                _menuArea = new RenderAreaControl();
+                _menuArea.Location = new Point(0, Height - _headerHeight);
+                _menuArea.Size = new Size(Width, _headerHeight);
+                _renderArea = new RenderAreaControl();
+                _renderArea.Location = new Point(0, 0);
+                _renderArea.Size = new Size(Width, Height - _headerHeight);
+
+                Controls.Add(_menuArea);
+                Controls.Add(_renderArea);
+                // This must come after both areas are sized and added, because the renderer is
+                // built against them.
+                CurrentGame.StartGame(_renderArea, _menuArea);
+            }
+        }
+    }
+}

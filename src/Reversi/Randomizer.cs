@@ -1,0 +1,9 @@
+namespace GameExample.Reversi
+{
+    /// <summary>
+    /// Has no members, so nothing uses it yet.
+    /// </summary>
+    class Randomizer
+    {
+    }
+}
