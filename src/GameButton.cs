@@ -42,8 +42,8 @@ namespace GameExample {
                 e.Graphics.DrawString(ButtonText, Font, brush,
                         new RectangleF(0, 0, Width, Height),
                         new StringFormat() {
-                            Alignment = HorizontalAlignment,
-                            LineAlignment = VerticalAlignment
+                            Alignment = (StringAlignment)HorizontalAlignment,
+                            LineAlignment = (StringAlignment)VerticalAlignment
                         });
             }
         }
