@@ -27,7 +27,7 @@ namespace GameExample
             // gameButtonHeader
             // 
             this.gameButtonHeader.Anchor = AnchorStyles.Top;
-            this.gameButtonHeader.ButtonText = "Options";
+            this.gameButtonHeader.ButtonText = "Help";
             this.gameButtonHeader.ColorOff = global::System.Drawing.Color.Empty;
             this.gameButtonHeader.ColorOn = global::System.Drawing.Color.Empty;
             this.gameButtonHeader.HorizontalAlignment = HorizontalAlignment.Center;

@@ -8,7 +8,13 @@ namespace GameExample
     {
         public static Image ResizeImage(Image img, Size size)
         {
-            return img;
+            Image result = new Bitmap(size.Width, size.Height, PixelFormat.Format24bppRgb);
+            using (Graphics g = Graphics.FromImage(result))
+            {
+                g.InterpolationMode = InterpolationMode.HighQualityBicubic;
+                g.DrawImage(img, new Rectangle(0, 0, size.Width, size.Height));
+            }
+            return result;
         }
     }
 }

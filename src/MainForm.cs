@@ -110,8 +110,8 @@ namespace GameExample {
             }
             screenPart.CurrentGame = game;
             screenPart.Location = new Point(0, 0);
-            screenPart.Width = this.Width;
-            screenPart.Height = this.Height;
+            screenPart.Width = this.ClientSize.Width;
+            screenPart.Height = this.ClientSize.Height;
             screenPart.Dock = DockStyle.Fill;
             // Reset runs before the control is parented, so it sees the size set just above.
             screenPart.Reset();

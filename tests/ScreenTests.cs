@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -14,6 +15,21 @@ namespace GameExample.Tests
     /// </summary>
     public class ScreenTests
     {
+        static Control Screen(MainForm form)
+        {
+            return Assert.Single(form.Controls.Cast<Control>());
+        }
+
+        static Control Strip(Control play)
+        {
+            return play.Controls.Cast<Control>().Single(c => c.Controls.OfType<GameButton>().Any());
+        }
+
+        static Control Board(Control play)
+        {
+            return play.Controls.Cast<Control>().Single(c => c != Strip(play));
+        }
+
         static GameButton Button(Control screen, string text)
         {
             return screen.Controls.OfType<GameButton>().Single(b => b.ButtonText.Trim() == text);
@@ -32,9 +48,41 @@ namespace GameExample.Tests
             {
                 new GameManager(form);
 
-                var screen = Assert.IsType<MainMenuControl>(Assert.Single(form.Controls.Cast<Control>()));
+                var screen = Assert.IsType<MainMenuControl>(Screen(form));
                 foreach (var text in new[] { "Reversi", "The Moor Returns", "Play", "Help", "Quit" })
                     Button(screen, text);
+            }
+        }
+
+        [Fact]
+        public void PlayLaysBoardAndStripInClientArea()
+        {
+            using (var form = new MainForm())
+            {
+                new GameManager(form);
+                Click(Button(Screen(form), "Play"));
+
+                var play = Assert.IsType<PlayScreenControl>(Screen(form));
+                Assert.Equal(form.ClientSize, play.Size);
+                Assert.Equal(form.ClientSize.Height, Strip(play).Bottom);
+                Assert.Equal(Strip(play).Top, Board(play).Bottom);
+            }
+        }
+
+        [Fact]
+        public void ResizeRefitsPlayScreenAndBackground()
+        {
+            using (var form = new MainForm())
+            {
+                new GameManager(form);
+                Click(Button(Screen(form), "Play"));
+                form.Size = new Size(700, 500);
+
+                var play = (PlayScreenControl)Screen(form);
+                Assert.Equal(form.ClientSize, play.Size);
+                Assert.Equal(play.Size, play.BackgroundImage.Size);
+                Assert.Equal(play.Height, Strip(play).Bottom);
+                Assert.Equal(new Size(play.Width, Strip(play).Top), Board(play).Size);
             }
         }
     }

@@ -397,9 +397,8 @@ namespace GameExample.Reversi
 
             const string message = "Score : ";
 
-            // The width is measured with MessageFont but drawn with ScoreHeaderFont, so the label
-            // may not fit its box exactly.
-            currentSize.Width = (int)graphics.MeasureString(message, GameStyles.MessageFont).Width;
+            // The width is measured with ScoreHeaderFont, the font the label is drawn with.
+            currentSize.Width = (int)graphics.MeasureString(message, GameStyles.ScoreHeaderFont).Width;
             graphics.DrawString(
                 message,
                 GameStyles.ScoreHeaderFont,
