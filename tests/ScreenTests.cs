@@ -30,6 +30,11 @@ namespace GameExample.Tests
             return play.Controls.Cast<Control>().Single(c => c != Strip(play));
         }
 
+        static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+        }
+
         static GameButton Button(Control screen, string text)
         {
             return screen.Controls.OfType<GameButton>().Single(b => b.ButtonText.Trim() == text);
@@ -83,6 +88,29 @@ namespace GameExample.Tests
                 Assert.Equal(play.Size, play.BackgroundImage.Size);
                 Assert.Equal(play.Height, Strip(play).Bottom);
                 Assert.Equal(new Size(play.Width, Strip(play).Top), Board(play).Size);
+            }
+        }
+
+        [Fact]
+        public void HintNamesALegalMoveAndNothingOnceNoneIsLeft()
+        {
+            using (var form = new MainForm())
+            {
+                new GameManager(form);
+                Click(Button(Screen(form), "Play"));
+                var manager = ((PlayScreenControl)Screen(form)).CurrentGame;
+                var render = Field<GameRender>(manager, "_gameRender");
+                var game = Field<Game>(manager, "_game");
+                var hint = Button(Strip(Screen(form)), "Hint");
+
+                Click(hint);
+                var message = Field<string>(render, "_message");
+                Assert.Matches(@"^Hint \(\d,\d\)$", message);
+                Assert.True(game.IsMoveValid(new Point(message[6] - '0', message[8] - '0'), game.CurrentPlayer));
+
+                RuleTests.PlayOut(game);
+                Click(hint);
+                Assert.Equal(message, Field<string>(render, "_message"));
             }
         }
     }

@@ -138,8 +138,18 @@ namespace GameExample.Reversi
             _statusArea.Update();
         }
 
+        /// <summary>
+        /// Names the first legal move of the player on turn, the one the computer player would
+        /// take; shows nothing when that player has no move.
+        /// </summary>
         public void ShowHint()
         {
+            var moves = _game.CurrentPlayerMoves;
+
+            if (moves.Count == 0)
+                return;
+
+            SetMessage(string.Format("Hint ({0},{1})", moves[0].X, moves[0].Y));
         }
 
         internal IPlayer CurrentPlayer
@@ -310,6 +320,19 @@ namespace GameExample.Reversi
             btnQuit.BackColor = Color.White;
 
             _statusArea.Controls.Add(btnQuit);
+
+            // Made as Quit is, just left of it.
+            var btnHint = new GameButton();
+            btnHint.ButtonText = "  Hint";
+            btnHint.Click += ShowHint_Click;
+            btnHint.Location = new Point(btnQuit.Left - 45, 1);
+            btnHint.Size = btnQuit.Size;
+            btnHint.VerticalAlignment = VerticalAlignment.Center;
+            btnHint.HorizontalAlignment = GameExample.HorizontalAlignment.Left;
+            btnHint.BorderStyle = BorderStyle.Fixed3D;
+            btnHint.BackColor = Color.White;
+
+            _statusArea.Controls.Add(btnHint);
 
             _statusBackBuffer = new Bitmap(_statusArea.Width, _statusArea.Height, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
 
