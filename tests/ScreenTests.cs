@@ -2,8 +2,8 @@ using System;
 using System.Drawing;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
-using GameExample;
 using GameExample.Reversi;
 using Xunit;
 
@@ -111,6 +111,78 @@ namespace GameExample.Tests
                 RuleTests.PlayOut(game);
                 Click(hint);
                 Assert.Equal(message, Field<string>(render, "_message"));
+            }
+        }
+
+        [Fact]
+        public void HelpAndOptionsShowTheirScreensAndBackReturnsToMenu()
+        {
+            using (var form = new MainForm())
+            {
+                var manager = new GameManager(form);
+                Click(Button(Screen(form), "Help"));
+
+                var help = Assert.IsType<HelpScreenControl>(Screen(form));
+                Button(help, "Help");
+                Assert.Contains(help.Controls.OfType<GameButton>(), b => b.ButtonText == Properties.Resources.HelpMessage);
+                Click(Button(help, "Back"));
+                Assert.IsType<MainMenuControl>(Screen(form));
+
+                manager.SetScreen(GameScreen.Options);
+                Click(Button(Assert.IsType<OptionsMenuControl>(Screen(form)), "Back"));
+                Assert.IsType<MainMenuControl>(Screen(form));
+            }
+        }
+
+        [Fact]
+        public void ClickedMoveIsPlayedOnTickAndComputerAnswers()
+        {
+            using (var form = new MainForm())
+            {
+                var manager = new GameManager(form);
+                Click(Button(Screen(form), "Play"));
+                var render = Field<GameRender>(manager, "_gameRender");
+                var game = Field<Game>(manager, "_game");
+                var human = Field<HumanPlayer>(render, "_playerOne");
+                Action tick = () => typeof(GameRender).GetMethod("Timer_Tick", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(render, new object[] { null, EventArgs.Empty });
+
+                human.SetPosition(new Point(3, 3));
+                tick();
+                Assert.Equal(Player.PlayerTwo, game.Board[3, 3].Player);
+                Assert.Equal(Player.PlayerOne, game.CurrentPlayer);
+
+                human.SetPosition(new Point(3, 2));
+                tick();
+                Assert.Equal(Player.PlayerOne, game.Board[3, 3].Player);
+                Assert.Equal("PlayerOne move (3,2)", Field<string>(render, "_message"));
+
+                tick();
+                Assert.Equal(Player.PlayerTwo, game.CurrentPlayer);
+                Thread.Sleep(1400);
+                tick();
+                Assert.Equal(Player.PlayerOne, game.CurrentPlayer);
+                Assert.StartsWith("PlayerTwo move", Field<string>(render, "_message"));
+            }
+        }
+
+        [Fact]
+        public void QuitEndsTheGameAndPlayStartsAFreshOne()
+        {
+            using (var form = new MainForm())
+            {
+                var manager = new GameManager(form);
+                Click(Button(Screen(form), "Play"));
+                Field<Game>(manager, "_game").Move(new Point(3, 2), Player.PlayerOne);
+
+                Click(Button(Strip(Screen(form)), "Quit"));
+                Assert.IsType<MainMenuControl>(Screen(form));
+                Assert.False(manager.Active);
+
+                Click(Button(Screen(form), "Play"));
+                var game = Field<Game>(manager, "_game");
+                Assert.Equal(2, game.PlayerOnePositions.Count);
+                Assert.Equal(2, game.PlayerTwoPositions.Count);
             }
         }
     }
