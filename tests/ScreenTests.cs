@@ -96,9 +96,8 @@ namespace GameExample.Tests
         {
             using (var form = new MainForm())
             {
-                new GameManager(form);
+                var manager = new GameManager(form);
                 Click(Button(Screen(form), "Play"));
-                var manager = ((PlayScreenControl)Screen(form)).CurrentGame;
                 var render = Field<GameRender>(manager, "_gameRender");
                 var game = Field<Game>(manager, "_game");
                 var hint = Button(Strip(Screen(form)), "Hint");
