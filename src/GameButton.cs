@@ -35,16 +35,17 @@ namespace GameExample {
             base.OnPaint(e);
 
             // Text
-            using(SolidBrush brush = new SolidBrush(this.ForeColor)) {
+            using(SolidBrush brush = new SolidBrush(this.ForeColor))
+            using(StringFormat format = new StringFormat() {
+                    Alignment = (StringAlignment)HorizontalAlignment,
+                    LineAlignment = (StringAlignment)VerticalAlignment
+                }) {
                 // The project alignment values go straight into StringAlignment properties, so
                 // they must stay convertible to it. Text is drawn in ForeColor and wraps within
                 // the control bounds.
                 e.Graphics.DrawString(ButtonText, Font, brush,
                         new RectangleF(0, 0, Width, Height),
-                        new StringFormat() {
-                            Alignment = (StringAlignment)HorizontalAlignment,
-                            LineAlignment = (StringAlignment)VerticalAlignment
-                        });
+                        format);
             }
         }
     }

@@ -36,11 +36,12 @@ namespace GameExample {
         /// black.
         /// </summary>
         public static void SetBounds(Size size) {
-            Image source = Resources.CloudBase;
             Image result = new Bitmap(size.Width, size.Height, PixelFormat.Format24bppRgb);
+            using(Image source = Resources.CloudBase)
             using(Graphics g = Graphics.FromImage(result)) {
                 g.DrawImage(source, new Rectangle(0,0,result.Width, result.Height), new Rectangle(0, 0, size.Width, size.Height), GraphicsUnit.Pixel);
             }
+            BackgroundImage.Dispose();
             BackgroundImage = result;
         }
     }

@@ -68,7 +68,7 @@ namespace GameExample {
             // resize always counts.
             if(_size != this.Size) {
                 GameStyles.SetBounds(this.Size);
-                _backgroundImage = Resources.CloudBase;
+                _backgroundImage = GameStyles.BackgroundImage;
 
                 if(Controls.Count > 0) {
                     // The only child is the GameScreenControl installed by SetScreen.
@@ -115,8 +115,10 @@ namespace GameExample {
             screenPart.Dock = DockStyle.Fill;
             // Reset runs before the control is parented, so it sees the size set just above.
             screenPart.Reset();
-            // Clearing first keeps a single child, which OnResize reads as Controls[0].
-            this.Controls.Clear();
+            // Disposing the old screen first, which also removes it, keeps a single child, which
+            // OnResize reads as Controls[0].
+            while(this.Controls.Count > 0)
+                this.Controls[0].Dispose();
             this.Controls.Add(screenPart);
         }
 

@@ -30,7 +30,9 @@ namespace GameExample
             }
             else
             {
-                Controls.Clear();
+                // Disposing each old area also removes it.
+                while (Controls.Count > 0)
+                    Controls[0].Dispose();
                 _menuArea = new RenderAreaControl();
                 _menuArea.Location = new Point(0, Height - _headerHeight);
                 _menuArea.Size = new Size(Width, _headerHeight);

@@ -9,7 +9,7 @@ namespace GameExample
         /// <summary>
         ///   The main entry point for the application.
         /// </summary>
-        [MTAThread]
+        [STAThread]
         private static void Main()
         {
             // The form is disposed only after Application.Run returns, so the manager and renderer

@@ -17,6 +17,7 @@ namespace GameExample.Reversi
     {
         private const int _statusMessageHeight = 14;
         private const float _circleSize = 0.85f;
+        private static readonly StringFormat _centered = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center };
 
         /// <summary>
         /// How long an ordinary status message counts as current before the tick clears it.
@@ -164,6 +165,18 @@ namespace GameExample.Reversi
         {
             if (_timer != null)
                 _timer.Dispose();
+
+            // The areas outlive the renderer, so its handlers come off them before the buffers
+            // they draw from are released.
+            _renderArea.Click -= RenderControl_Click;
+            _renderArea.Paint -= hostControl_Paint;
+            _statusArea.Paint -= statusArea_Paint;
+
+            _gameGraphics.Dispose();
+            _backBuffer.Dispose();
+            _statusGraphics.Dispose();
+            _statusBackBuffer.Dispose();
+            _soundPlayer.Dispose();
         }
 
         /// <summary>
@@ -296,8 +309,13 @@ namespace GameExample.Reversi
             _renderArea.Click += RenderControl_Click;
             _renderArea.Paint += hostControl_Paint;
 
-            // A new buffer is made on each reset without disposing the previous buffer or its
-            // Graphics.
+            // A new buffer is made on each reset, after the previous buffer and its Graphics are
+            // released.
+            if (_gameGraphics != null)
+                _gameGraphics.Dispose();
+            if (_backBuffer != null)
+                _backBuffer.Dispose();
+
             _backBuffer = new Bitmap(_renderArea.Width, _renderArea.Height, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
 
             _gameGraphics = Graphics.FromImage(_backBuffer);
@@ -305,7 +323,9 @@ namespace GameExample.Reversi
 
         private void SetupStatusArea()
         {
-            _statusArea.Controls.Clear();
+            // Disposing each old button also removes it.
+            while (_statusArea.Controls.Count > 0)
+                _statusArea.Controls[0].Dispose();
 
             var btnQuit = new GameButton();
             btnQuit.ButtonText = "  Quit";
@@ -333,6 +353,11 @@ namespace GameExample.Reversi
             btnHint.BackColor = Color.White;
 
             _statusArea.Controls.Add(btnHint);
+
+            if (_statusGraphics != null)
+                _statusGraphics.Dispose();
+            if (_statusBackBuffer != null)
+                _statusBackBuffer.Dispose();
 
             _statusBackBuffer = new Bitmap(_statusArea.Width, _statusArea.Height, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
 
@@ -364,7 +389,8 @@ namespace GameExample.Reversi
                     _positionSize.Width,
                     _positionSize.Height);
 
-                graphics.DrawRectangle(new Pen(Color.Black, 2), squareSize);
+                using (var pen = new Pen(Color.Black, 2))
+                    graphics.DrawRectangle(pen, squareSize);
 
                 var color = positions[index].Player;
                 if (color != Player.NotSet)
@@ -375,7 +401,7 @@ namespace GameExample.Reversi
                     circleSize.Inflate(-(int)(squareSize.Width * 0.2f), -(int)(squareSize.Height * 0.2f));
 
                     graphics.FillEllipse(
-                        new SolidBrush(color == Player.PlayerOne ? Color.Black : Color.White),
+                        color == Player.PlayerOne ? Brushes.Black : Brushes.White,
                         circleSize);
                 }
 
@@ -402,7 +428,7 @@ namespace GameExample.Reversi
                 graphics.DrawString(
                     _message,
                     GameStyles.MessageFont,
-                    new SolidBrush(Color.Black),
+                    Brushes.Black,
                     0,
                     _statusArea.Height - _statusMessageHeight);
             }
@@ -414,9 +440,11 @@ namespace GameExample.Reversi
             var circleSize = (int)(maxScoreSize * _circleSize);
 
             var currentSize = new Rectangle(0, 0, 30, _statusArea.Height - _statusMessageHeight);
-            // A negative inflate shrinks the rectangle by the difference on every side, which
-            // centers the circle vertically.
-            currentSize.Inflate((circleSize - maxScoreSize), (circleSize - maxScoreSize));
+            // A negative inflate shrinks the rectangle by half the difference at the top and the
+            // bottom, which centers the circle vertically; the height is then set exactly, as an
+            // odd difference does not halve.
+            currentSize.Inflate((circleSize - maxScoreSize), (circleSize - maxScoreSize) / 2);
+            currentSize.Height = circleSize;
 
             const string message = "Score : ";
 
@@ -425,34 +453,34 @@ namespace GameExample.Reversi
             graphics.DrawString(
                 message,
                 GameStyles.ScoreHeaderFont,
-                new SolidBrush(Color.Black),
+                Brushes.Black,
                 currentSize);
 
             currentSize.X += currentSize.Width;
             currentSize.Width = circleSize;
-            graphics.FillEllipse(new SolidBrush(Color.Black), currentSize);
+            graphics.FillEllipse(Brushes.Black, currentSize);
 
             currentSize.X += currentSize.Width;
             currentSize.Width = 20;
             graphics.DrawString(
                 _game.PlayerOnePositions.Count.ToString(),
                 GameStyles.MessageFont,
-                new SolidBrush(Color.Black),
+                Brushes.Black,
                 currentSize,
-                new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center });
+                _centered);
 
             currentSize.X += currentSize.Width;
             currentSize.Width = circleSize;
-            graphics.FillEllipse(new SolidBrush(Color.White), currentSize);
+            graphics.FillEllipse(Brushes.White, currentSize);
 
             currentSize.X += currentSize.Width;
             currentSize.Width = 20;
             graphics.DrawString(
                 _game.PlayerTwoPositions.Count.ToString(),
                 GameStyles.MessageFont,
-                new SolidBrush(Color.Black),
+                Brushes.Black,
                 currentSize,
-                new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center });
+                _centered);
         }
 
         private void SetMessage(string message)
