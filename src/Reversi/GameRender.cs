@@ -17,6 +17,7 @@ namespace GameExample.Reversi
     {
         private const int _statusMessageHeight = 14;
         private const float _circleSize = 0.85f;
+        private static readonly Pen _gridPen = new Pen(Color.Black, 2);
         private static readonly StringFormat _centered = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center };
 
         /// <summary>
@@ -389,8 +390,7 @@ namespace GameExample.Reversi
                     _positionSize.Width,
                     _positionSize.Height);
 
-                using (var pen = new Pen(Color.Black, 2))
-                    graphics.DrawRectangle(pen, squareSize);
+                graphics.DrawRectangle(_gridPen, squareSize);
 
                 var color = positions[index].Player;
                 if (color != Player.NotSet)
