@@ -32,6 +32,6 @@ namespace GameExample
         #endregion
 
         private RenderAreaControl _renderArea;
-        private RenderAreaControl _menuArea;
+        private RenderAreaControl _statusArea;
     }
 }

@@ -5,7 +5,7 @@ namespace GameExample
 {
     public partial class PlayScreenControl : GameScreenControl
     {
-        const int _headerHeight = 34;
+        const int _statusAreaHeight = 34;
 
         public PlayScreenControl()
         {
@@ -20,11 +20,11 @@ namespace GameExample
         {
             if (CurrentGame.Active)
             {
-                // The menu strip takes the bottom 34 pixels and the board fills the rest.
-                _menuArea.Location = new Point(0, Height - _headerHeight);
-                _menuArea.Size = new Size(Width, _headerHeight);
+                // The status strip takes the bottom 34 pixels and the board fills the rest.
+                _statusArea.Location = new Point(0, Height - _statusAreaHeight);
+                _statusArea.Size = new Size(Width, _statusAreaHeight);
 
-                _renderArea.Size = new Size(Width, Height - _headerHeight);
+                _renderArea.Size = new Size(Width, Height - _statusAreaHeight);
 
                 CurrentGame.ResetSize();
             }
@@ -33,18 +33,18 @@ namespace GameExample
                 // Disposing each old area also removes it.
                 while (Controls.Count > 0)
                     Controls[0].Dispose();
-                _menuArea = new RenderAreaControl();
-                _menuArea.Location = new Point(0, Height - _headerHeight);
-                _menuArea.Size = new Size(Width, _headerHeight);
+                _statusArea = new RenderAreaControl();
+                _statusArea.Location = new Point(0, Height - _statusAreaHeight);
+                _statusArea.Size = new Size(Width, _statusAreaHeight);
                 _renderArea = new RenderAreaControl();
                 _renderArea.Location = new Point(0, 0);
-                _renderArea.Size = new Size(Width, Height - _headerHeight);
+                _renderArea.Size = new Size(Width, Height - _statusAreaHeight);
 
-                Controls.Add(_menuArea);
+                Controls.Add(_statusArea);
                 Controls.Add(_renderArea);
                 // This must come after both areas are sized and added, because the renderer is
                 // built against them.
-                CurrentGame.StartGame(_renderArea, _menuArea);
+                CurrentGame.StartGame(_renderArea, _statusArea);
             }
         }
     }
