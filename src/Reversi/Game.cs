@@ -12,8 +12,8 @@ namespace GameExample.Reversi
         Point[] _playerOneMoves;
         Point[] _playerTwoMoves;
 
-        Point[] _playerOneCurrent;
-        Point[] _playerTwoCurrent;
+        Point[] _playerOnePositions;
+        Point[] _playerTwoPositions;
 
         public Game(GameOptions options)
         {
@@ -67,12 +67,12 @@ namespace GameExample.Reversi
 
         public IList<Point> PlayerOnePositions
         {
-            get { return _playerOneCurrent; }
+            get { return _playerOnePositions; }
         }
 
         public IList<Point> PlayerTwoPositions
         {
-            get { return _playerTwoCurrent; }
+            get { return _playerTwoPositions; }
         }
 
         public IList<Point> CurrentPlayerMoves
@@ -266,7 +266,7 @@ namespace GameExample.Reversi
                 IEnumerable<Point> points = GetPositions(position, endPoint);
 
                 foreach (Point point in points)
-                    _board[point.X, point.Y] = new Position(player, (byte)0);
+                    _board[point.X, point.Y] = new Position(player, 0);
 
                 return true;
             }
@@ -281,8 +281,8 @@ namespace GameExample.Reversi
             _currentPlayer = _currentPlayer == Player.PlayerOne ? Player.PlayerTwo : Player.PlayerOne;
             _playerOneMoves = GetMoves(Player.PlayerOne).ToArray();
             _playerTwoMoves = GetMoves(Player.PlayerTwo).ToArray();
-            _playerOneCurrent = GetPositions(Player.PlayerOne).ToArray();
-            _playerTwoCurrent = GetPositions(Player.PlayerTwo).ToArray();
+            _playerOnePositions = GetPositions(Player.PlayerOne).ToArray();
+            _playerTwoPositions = GetPositions(Player.PlayerTwo).ToArray();
         }
 
         /// <summary>
@@ -293,16 +293,16 @@ namespace GameExample.Reversi
         {
             Point difference = GetDirectionModifier(start, end);
 
-            int dy = difference.X;
-            int dx = difference.Y;
+            int dx = difference.X;
+            int dy = difference.Y;
 
             int x = start.X;
             int y = start.Y;
 
             do
             {
-                x += dy;
-                y += dx;
+                x += dx;
+                y += dy;
                 yield return new Point(x,y);
             }
             while(x != end.X || y != end.Y);
