@@ -16,14 +16,14 @@ namespace GameExample.Reversi
         : IDisposable
     {
         private const int _statusMessageHeight = 14;
-        private const float _circleSize = 0.85f;
+        private const float _circleScale = 0.85f;
         private static readonly Pen _gridPen = new Pen(Color.Black, 2);
         private static readonly StringFormat _centered = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center };
 
         /// <summary>
         /// How long an ordinary status message counts as current before the tick clears it.
         /// </summary>
-        private static readonly TimeSpan _defaultMessage = TimeSpan.FromSeconds(2);
+        private static readonly TimeSpan _defaultMessageWait = TimeSpan.FromSeconds(2);
         /// <summary>
         /// Delay handed to a computer player whose turn comes right after a skip, so the skip
         /// message can be seen first.
@@ -51,7 +51,7 @@ namespace GameExample.Reversi
         /// Compared against message age on every tick; set once here and never changed by
         /// SetMessage.
         /// </summary>
-        private TimeSpan _messageWait = TimeSpan.FromSeconds(2);
+        private TimeSpan _messageWait = _defaultMessageWait;
         private GameManager _gameManager;
         private string _message;
         private DateTime _messageStart;
@@ -170,7 +170,7 @@ namespace GameExample.Reversi
             // The areas outlive the renderer, so its handlers come off them before the buffers
             // they draw from are released.
             _renderArea.Click -= RenderControl_Click;
-            _renderArea.Paint -= hostControl_Paint;
+            _renderArea.Paint -= renderArea_Paint;
             _statusArea.Paint -= statusArea_Paint;
 
             _gameGraphics.Dispose();
@@ -268,7 +268,7 @@ namespace GameExample.Reversi
             ShowHint();
         }
 
-        private void hostControl_Paint(object sender, PaintEventArgs e)
+        private void renderArea_Paint(object sender, PaintEventArgs e)
         {
             RenderScreen(_gameGraphics);
 
@@ -305,10 +305,10 @@ namespace GameExample.Reversi
             // Removing the handlers before adding them keeps repeated resets from attaching each
             // handler twice.
             _renderArea.Click -= RenderControl_Click;
-            _renderArea.Paint -= hostControl_Paint;
+            _renderArea.Paint -= renderArea_Paint;
 
             _renderArea.Click += RenderControl_Click;
-            _renderArea.Paint += hostControl_Paint;
+            _renderArea.Paint += renderArea_Paint;
 
             // A new buffer is made on each reset, after the previous buffer and its Graphics are
             // released.
@@ -374,8 +374,6 @@ namespace GameExample.Reversi
 
             int boardWidth = _game.Board.BoardWidth;
 
-            var boardHeight = _game.Board.BoardHeight;
-
             int left = 0, top = 0;
 
             TransparentControl.PaintBackground(graphics, _renderArea);
@@ -437,9 +435,9 @@ namespace GameExample.Reversi
             // example 30 px gives 25 px.
             var maxScoreSize = _statusArea.Height - _statusMessageHeight;
 
-            var circleSize = (int)(maxScoreSize * _circleSize);
+            var circleSize = (int)(maxScoreSize * _circleScale);
 
-            var currentSize = new Rectangle(0, 0, 30, _statusArea.Height - _statusMessageHeight);
+            var currentSize = new Rectangle(0, 0, 30, maxScoreSize);
             // A negative inflate shrinks the rectangle by half the difference at the top and the
             // bottom, which centers the circle vertically; the height is then set exactly, as an
             // odd difference does not halve.
@@ -485,7 +483,7 @@ namespace GameExample.Reversi
 
         private void SetMessage(string message)
         {
-            SetMessage(message, _defaultMessage);
+            SetMessage(message, _defaultMessageWait);
         }
 
         /// <summary>
