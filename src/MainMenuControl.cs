@@ -15,7 +15,7 @@ namespace GameExample {
         private GameButton gameButtonHelp;
         private GameButton gameButtonQuit;
         private GameButton gameButtonHeader;
-        private GameButton gameButton1;
+        private GameButton gameButtonSubHeader;
 
         protected override void Dispose(bool disposing) {
             if(disposing && components != null) {
@@ -29,7 +29,7 @@ namespace GameExample {
             this.gameButtonHelp = new GameExample.GameButton();
             this.gameButtonPlay = new GameExample.GameButton();
             this.gameButtonHeader = new GameExample.GameButton();
-            this.gameButton1 = new GameExample.GameButton();
+            this.gameButtonSubHeader = new GameExample.GameButton();
             this.SuspendLayout();
             // 
             // gameButtonQuit
@@ -87,24 +87,24 @@ namespace GameExample {
             this.gameButtonHeader.TabIndex = 4;
             this.gameButtonHeader.VerticalAlignment = VerticalAlignment.Top;
             // 
-            // gameButton1
+            // gameButtonSubHeader
             // 
-            this.gameButton1.Anchor = System.Windows.Forms.AnchorStyles.Top;
-            this.gameButton1.ButtonText = "The Moor Returns";
-            this.gameButton1.ColorOff = System.Drawing.Color.Empty;
-            this.gameButton1.ColorOn = System.Drawing.Color.Empty;
-            this.gameButton1.HorizontalAlignment = HorizontalAlignment.Center;
-            this.gameButton1.Location = new System.Drawing.Point(62, 27);
-            this.gameButton1.Name = "gameButton1";
-            this.gameButton1.Size = new System.Drawing.Size(196, 17);
-            this.gameButton1.TabIndex = 5;
-            this.gameButton1.VerticalAlignment = VerticalAlignment.Top;
+            this.gameButtonSubHeader.Anchor = System.Windows.Forms.AnchorStyles.Top;
+            this.gameButtonSubHeader.ButtonText = "The Moor Returns";
+            this.gameButtonSubHeader.ColorOff = System.Drawing.Color.Empty;
+            this.gameButtonSubHeader.ColorOn = System.Drawing.Color.Empty;
+            this.gameButtonSubHeader.HorizontalAlignment = HorizontalAlignment.Center;
+            this.gameButtonSubHeader.Location = new System.Drawing.Point(62, 27);
+            this.gameButtonSubHeader.Name = "gameButtonSubHeader";
+            this.gameButtonSubHeader.Size = new System.Drawing.Size(196, 17);
+            this.gameButtonSubHeader.TabIndex = 5;
+            this.gameButtonSubHeader.VerticalAlignment = VerticalAlignment.Top;
             // 
             // MainMenuControl
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
-            this.Controls.Add(this.gameButton1);
+            this.Controls.Add(this.gameButtonSubHeader);
             this.Controls.Add(this.gameButtonHeader);
             this.Controls.Add(this.gameButtonQuit);
             this.Controls.Add(this.gameButtonHelp);
@@ -126,7 +126,7 @@ namespace GameExample {
             gameButtonHelp.Font = GameStyles.ButtonFont;
             gameButtonPlay.Font = GameStyles.ButtonFont;
             gameButtonQuit.Font = GameStyles.ButtonFont;
-            gameButton1.Font = GameStyles.SubHeaderFont;
+            gameButtonSubHeader.Font = GameStyles.SubHeaderFont;
         }
 
         /// <summary>
